@@ -416,19 +416,19 @@ namespace DradaLia
 
          try
          {
-            if ((jsonDataContent.Contains("vidSrc") == true) && (jsonDataContent["vidSrc"].ToString() != ""))
+            if ((jsonDataContent.ContainsKey("vidSrc") == true) && (jsonDataContent["vidSrc"].ToString() != ""))
             {
                m_content["src"] = jsonDataContent["vidSrc"].ToString();
             }
-            if ((jsonDataContent.Contains("startTime") == true) && (jsonDataContent["startTime"].ToString() != ""))
+            if ((jsonDataContent.ContainsKey("startTime") == true) && (jsonDataContent["startTime"].ToString() != ""))
             {
                m_content["start"] = jsonDataContent["startTime"].ToString();
             }
-            if ((jsonDataContent.Contains("endTime") == true) && (jsonDataContent["endTime"].ToString() != ""))
+            if ((jsonDataContent.ContainsKey("endTime") == true) && (jsonDataContent["endTime"].ToString() != ""))
             {
                m_content["end"] = jsonDataContent["endTime"].ToString();
             }
-            if ((jsonDataContent.Contains("autoplay") == true) && (jsonDataContent["autoplay"].ToString() != ""))
+            if ((jsonDataContent.ContainsKey("autoplay") == true) && (jsonDataContent["autoplay"].ToString() != ""))
             {
                m_content["autoplay"] = jsonDataContent["autoplay"].ToString();
             }

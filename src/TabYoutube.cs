@@ -12,7 +12,6 @@ using KernFileIO;
 using LMUtilRes10;
 using KernelManageObject;
 
-using IntRes;
 
 namespace DradaLia
 {
@@ -109,6 +108,14 @@ namespace DradaLia
             Init();
         }
 
+        /// <summary>
+        /// Fills the controls from the content, then lets the change handlers write it back.
+        /// </summary>
+        public void Init()
+        {
+            FillTab();
+            m_blnInitDone = true;
+        }
 
 
         /// <summary>
