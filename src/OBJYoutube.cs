@@ -85,7 +85,7 @@ namespace DradaLia
             m_objectwrp.margin_top = 3;
             m_objectwrp.margin_bottom = 3;
             m_objectwrp.margin_left = 0;
-            m_objectwrp.margin_left = 0;
+            m_objectwrp.margin_right = 0;
          }
 
          InitializeContent();
@@ -149,7 +149,10 @@ namespace DradaLia
       #region Drawing Layout Code
       public override void Draw(Graphics graf, int xi, int yi, int wi, int hi)
       {
-         graf.FillRectangle(new SolidBrush(Color.FromArgb(255, 200, 200, 200)), xi, yi, wi, hi);
+         using (SolidBrush brush = new SolidBrush(Color.FromArgb(255, 200, 200, 200)))
+         {
+            graf.FillRectangle(brush, xi, yi, wi, hi);
+         }
          graf.DrawRectangle(Pens.Black, xi, yi, wi - 1, hi - 1);
 
          // Centres the icon in the object's stored size, rounded to the nearest pixel. For
@@ -170,15 +173,15 @@ namespace DradaLia
       }
 
       /// <summary>
-      /// The value may be stored as a string by ApplyPropertyBagToObject, so the int cast can
-      /// throw. Any failure falls back to "false".
+      /// The value may be stored as a string by ApplyPropertyBagToObject, so it is compared as
+      /// text. Any failure falls back to "false".
       /// </summary>
       private string getAutoplayConfig()
       {
          string autoplay = "false";
          try
          {
-            if (((int)m_content["autoplay"]) == ((int)AUTOPLAY.YES))
+            if (m_content["autoplay"].ToString() == ((int)AUTOPLAY.YES).ToString())
             {
                autoplay = "true";
             }
@@ -408,7 +411,7 @@ namespace DradaLia
       #region Jsonify Functions
       /// <summary>
       /// Only non-empty incoming values overwrite the stored content, and they are stored as
-      /// strings. The getters above tolerate this through TryParse and the catch blocks.
+      /// strings. The getters above and the properties page read them through their text.
       /// </summary>
       protected override void ApplyPropertyBagToObject(ref JsonData jsonDataContent)
       {

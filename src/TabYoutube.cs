@@ -126,16 +126,16 @@ namespace DradaLia
         {
             this.txtSrc.Text = ((string)m_obj.m_content["src"]);
 
-            this.numStartTime.Value = (int)m_obj.m_content["start"];
+            this.numStartTime.Value = Convert.ToInt32(m_obj.m_content["start"].ToString());
 
-            this.numEndTime.Value = (int)m_obj.m_content["end"];
+            this.numEndTime.Value = Convert.ToInt32(m_obj.m_content["end"].ToString());
 
             cbxAutoplay.Items.Clear();
             cbxAutoplay.Items.Add(ResMan.GetObject("RES_AUTOPLAY_NO"));
             cbxAutoplay.Items.Add(ResMan.GetObject("RES_AUTOPLAY_YES"));
             // The stored value is used directly as the index: 0 is "no", 1 is "yes", in the order
             // the items were added.
-            this.cbxAutoplay.SelectedIndex = (int)m_obj.m_content["autoplay"];
+            this.cbxAutoplay.SelectedIndex = Convert.ToInt32(m_obj.m_content["autoplay"].ToString());
 
             cbxTheme.Items.Clear();
             cbxTheme.Items.Add(ResMan.GetObject("RES_THEME_DARK"));
@@ -157,7 +157,7 @@ namespace DradaLia
 
             // Compares before writing, so a selection that leaves the value unchanged adds no undo
             // step.
-            if ((int)m_obj.m_content["autoplay"] != cbxAutoplay.SelectedIndex)
+            if (Convert.ToInt32(m_obj.m_content["autoplay"].ToString()) != cbxAutoplay.SelectedIndex)
             {
                 object m_objwrap = m_objwrp;
                 m_kernel.PushUndoModifyObject(ref m_objwrap, false);
@@ -181,12 +181,15 @@ namespace DradaLia
 
         private void txtSrc_Leave(object sender, EventArgs e)
         {
-            // Unlike the other handlers, this pushes an undo step even when the address is
-            // unchanged.
+            // Like the other handlers, this pushes an undo step only when the address was
+            // changed.
             if (!m_blnInitDone) return;
 
             object m_objwrap = m_objwrp;
-            m_kernel.PushUndoModifyObject(ref m_objwrap, false);
+            if (this.txtSrc.Text != (string)m_obj.m_content["src"])
+            {
+                m_kernel.PushUndoModifyObject(ref m_objwrap, false);
+            }
 
             // Matches each "?name=value" or "&name=value" pair in the address; group 2 is the name
             // and the match keeps its leading separator.
@@ -234,7 +237,7 @@ namespace DradaLia
             if (!m_blnInitDone) return;
 
             // The spinners are capped at 100000 in the designer, so the int cast cannot overflow.
-            if ((int)m_obj.m_content["start"] != (int)numStartTime.Value)
+            if (Convert.ToInt32(m_obj.m_content["start"].ToString()) != (int)numStartTime.Value)
             {
                 object m_objwrap = m_objwrp;
                 m_kernel.PushUndoModifyObject(ref m_objwrap, false);
@@ -247,7 +250,7 @@ namespace DradaLia
         {
             if (!m_blnInitDone) return;
 
-            if ((int)m_obj.m_content["end"] != (int)numEndTime.Value)
+            if (Convert.ToInt32(m_obj.m_content["end"].ToString()) != (int)numEndTime.Value)
             {
                 object m_objwrap = m_objwrp;
                 m_kernel.PushUndoModifyObject(ref m_objwrap, false);

@@ -49,6 +49,7 @@ namespace LMHypKernelWrp10
       public int margin_top;
       public int margin_bottom;
       public int margin_left;
+      public int margin_right;
 
       public CLMObject(CLMKernel kernel, string name, string dll)
       {

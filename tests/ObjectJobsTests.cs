@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using DradaLia;
 using LitJson;
 using LMHypKernelWrp10;
@@ -118,10 +119,10 @@ namespace DradaLia.Tests
          Assert.StartsWith("var video_id_video1 = 'https://www.youtube.com/watch?v=a\\u0027b\\u0022\\u003c/script\\u003e\\u0026x=\\u005c'", script);
          Assert.Contains("playerVars: {autoplay: true, loop: 1, playlist:video_id_video1, start: 12.5, end: 0, theme: 'light', rel:0}", script);
 
-         // A bag stores autoplay as text, which the int cast refuses: it exports as false.
+         // A bag stores autoplay as text; "1" still exports as true.
          obj.m_content["autoplay"] = "1";
          obj.m_content["theme"] = 7;
-         Assert.Contains("{autoplay: false, loop: 1,", Host.Write(f => obj.ExportToDHTML(f, "", "")));
+         Assert.Contains("{autoplay: true, loop: 1,", Host.Write(f => obj.ExportToDHTML(f, "", "")));
          Assert.Contains("theme: 'dark'", Host.Write(f => obj.ExportToDHTML(f, "", "")));
       }
 
@@ -159,6 +160,15 @@ namespace DradaLia.Tests
 
          obj.ApplyPropertyBag(JsonMapper.ToObject("{\"vidSrc\":\"\",\"startTime\":\"\",\"endTime\":\"\",\"autoplay\":\"\"}"));
          Assert.Equal("{\"src\":\"https://www.youtube.com/watch?v=abc\",\"autoplay\":\"1\",\"loop\":\"false\",\"start\":\"5\",\"end\":0,\"theme\":0}", JsonMapper.ToJson(obj.m_content));
+
+         // The properties page shows the values that the bag stored as text, and edits them.
+         TabPage tab = new TabPage();
+         obj.ShowTabElement(tab);
+         ComboBox autoplay = (ComboBox)tab.Controls[0].Controls.Find("cbxAutoplay", true)[0];
+         Assert.Equal(5, ((NumericUpDown)tab.Controls[0].Controls.Find("numStartTime", true)[0]).Value);
+         Assert.Equal(1, autoplay.SelectedIndex);
+         autoplay.SelectedIndex = 0;
+         Assert.Equal(0, (int)obj.m_content["autoplay"]);
       }
 
       [Fact]
