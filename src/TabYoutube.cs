@@ -126,16 +126,16 @@ namespace DradaLia
         {
             this.txtSrc.Text = ((string)m_obj.m_content["src"]);
 
-            this.numStartTime.Value = Convert.ToInt32(m_obj.m_content["start"].ToString());
+            this.numStartTime.Value = ContentInt("start");
 
-            this.numEndTime.Value = Convert.ToInt32(m_obj.m_content["end"].ToString());
+            this.numEndTime.Value = ContentInt("end");
 
             cbxAutoplay.Items.Clear();
             cbxAutoplay.Items.Add(ResMan.GetObject("RES_AUTOPLAY_NO"));
             cbxAutoplay.Items.Add(ResMan.GetObject("RES_AUTOPLAY_YES"));
             // The stored value is used directly as the index: 0 is "no", 1 is "yes", in the order
             // the items were added.
-            this.cbxAutoplay.SelectedIndex = Convert.ToInt32(m_obj.m_content["autoplay"].ToString());
+            this.cbxAutoplay.SelectedIndex = ContentInt("autoplay");
 
             cbxTheme.Items.Clear();
             cbxTheme.Items.Add(ResMan.GetObject("RES_THEME_DARK"));
@@ -151,13 +151,22 @@ namespace DradaLia
             this.cbxLoop.SelectedIndex = m_obj.m_content["loop"].ToString() == "false" ? 0 : 1;
         }
 
+        /// <summary>
+        /// Reads an integer from the content through its text, because ApplyPropertyBagToObject
+        /// stores start, end and autoplay as strings.
+        /// </summary>
+        private int ContentInt(string key)
+        {
+            return Convert.ToInt32(m_obj.m_content[key].ToString());
+        }
+
         private void cbxAutoplay_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!m_blnInitDone) return;
 
             // Compares before writing, so a selection that leaves the value unchanged adds no undo
             // step.
-            if (Convert.ToInt32(m_obj.m_content["autoplay"].ToString()) != cbxAutoplay.SelectedIndex)
+            if (ContentInt("autoplay") != cbxAutoplay.SelectedIndex)
             {
                 object m_objwrap = m_objwrp;
                 m_kernel.PushUndoModifyObject(ref m_objwrap, false);
@@ -185,9 +194,9 @@ namespace DradaLia
             // changed.
             if (!m_blnInitDone) return;
 
-            object m_objwrap = m_objwrp;
             if (this.txtSrc.Text != (string)m_obj.m_content["src"])
             {
+                object m_objwrap = m_objwrp;
                 m_kernel.PushUndoModifyObject(ref m_objwrap, false);
             }
 
@@ -237,7 +246,7 @@ namespace DradaLia
             if (!m_blnInitDone) return;
 
             // The spinners are capped at 100000 in the designer, so the int cast cannot overflow.
-            if (Convert.ToInt32(m_obj.m_content["start"].ToString()) != (int)numStartTime.Value)
+            if (ContentInt("start") != (int)numStartTime.Value)
             {
                 object m_objwrap = m_objwrp;
                 m_kernel.PushUndoModifyObject(ref m_objwrap, false);
@@ -250,7 +259,7 @@ namespace DradaLia
         {
             if (!m_blnInitDone) return;
 
-            if (Convert.ToInt32(m_obj.m_content["end"].ToString()) != (int)numEndTime.Value)
+            if (ContentInt("end") != (int)numEndTime.Value)
             {
                 object m_objwrap = m_objwrp;
                 m_kernel.PushUndoModifyObject(ref m_objwrap, false);

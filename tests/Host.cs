@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -35,6 +36,11 @@ namespace DradaLia.Tests
          MemoryStream ms = new MemoryStream();
          Assert.True(export(new KernFileIO.KernFileIO(ms)));
          return Encoding.UTF8.GetString(ms.ToArray());
+      }
+
+      public static T Find<T>(Control page, string name) where T : Control
+      {
+         return (T)page.Controls.Find(name, true).Single();
       }
 
       /// <summary>

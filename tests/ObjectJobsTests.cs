@@ -164,8 +164,8 @@ namespace DradaLia.Tests
          // The properties page shows the values that the bag stored as text, and edits them.
          TabPage tab = new TabPage();
          obj.ShowTabElement(tab);
-         ComboBox autoplay = (ComboBox)tab.Controls[0].Controls.Find("cbxAutoplay", true)[0];
-         Assert.Equal(5, ((NumericUpDown)tab.Controls[0].Controls.Find("numStartTime", true)[0]).Value);
+         ComboBox autoplay = Host.Find<ComboBox>(tab, "cbxAutoplay");
+         Assert.Equal(5, Host.Find<NumericUpDown>(tab, "numStartTime").Value);
          Assert.Equal(1, autoplay.SelectedIndex);
          autoplay.SelectedIndex = 0;
          Assert.Equal(0, (int)obj.m_content["autoplay"]);

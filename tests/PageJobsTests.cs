@@ -10,11 +10,6 @@ namespace DradaLia.Tests
 {
    public class PageJobsTests
    {
-      private static T Find<T>(Control page, string name) where T : Control
-      {
-         return (T)page.Controls.Find(name, true).Single();
-      }
-
       [Fact]
       public void ThePropertiesPageShowsAndEditsTheContentAndIsReused()
       {
@@ -25,10 +20,10 @@ namespace DradaLia.Tests
 
          obj.ShowTabElement(tab);
          TabYoutube page = Assert.IsType<TabYoutube>(tab.Controls.Cast<Control>().Single());
-         TextBox src = Find<TextBox>(page, "txtSrc");
-         NumericUpDown start = Find<NumericUpDown>(page, "numStartTime");
-         ComboBox autoplay = Find<ComboBox>(page, "cbxAutoplay");
-         ComboBox loop = Find<ComboBox>(page, "cbxLoop");
+         TextBox src = Host.Find<TextBox>(page, "txtSrc");
+         NumericUpDown start = Host.Find<NumericUpDown>(page, "numStartTime");
+         ComboBox autoplay = Host.Find<ComboBox>(page, "cbxAutoplay");
+         ComboBox loop = Host.Find<ComboBox>(page, "cbxLoop");
          Assert.Equal("https://www.youtube.com/watch?v=5nQ6Nnwj2mg", src.Text);
          Assert.Equal(4, start.Value);
          Assert.Equal(new object[] { "No", "Yes" }, autoplay.Items.Cast<object>());
@@ -49,10 +44,10 @@ namespace DradaLia.Tests
 
          start.Value = 30;
          Host.Raise(start, "OnLeave", EventArgs.Empty);
-         Find<NumericUpDown>(page, "numEndTime").Value = 60;
-         Host.Raise(Find<NumericUpDown>(page, "numEndTime"), "OnLeave", EventArgs.Empty);
+         Host.Find<NumericUpDown>(page, "numEndTime").Value = 60;
+         Host.Raise(Host.Find<NumericUpDown>(page, "numEndTime"), "OnLeave", EventArgs.Empty);
          autoplay.SelectedIndex = 1;
-         Find<ComboBox>(page, "cbxTheme").SelectedIndex = 1;
+         Host.Find<ComboBox>(page, "cbxTheme").SelectedIndex = 1;
          loop.SelectedIndex = 1;
          Assert.Equal("{\"src\":\"https://www.youtube.com/watch?v=xyz\",\"autoplay\":1,\"loop\":\"true\",\"start\":30,\"end\":60,\"theme\":1}", LitJson.JsonMapper.ToJson(obj.m_content));
          Assert.Equal(7, kernel.m_undoSteps.Count);
