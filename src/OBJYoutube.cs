@@ -158,8 +158,8 @@ namespace DradaLia
          // Centres the icon in the object's stored size, rounded to the nearest pixel. For
          // example, width 250 and icon width 48 gives (250-48)/2+0.5 = 101.5, which rounds to 102.
          // The offset uses m_objectwrp.w and h rather than wi and hi.
-         int dx = Convert.ToInt32((double)(m_objectwrp.w - m_bmpDraw.Width) / 2.0 + 0.5);
-         int dy = Convert.ToInt32((double)(m_objectwrp.h - m_bmpDraw.Height) / 2.0 + 0.5);
+         int dx = Convert.ToInt32((m_objectwrp.w - m_bmpDraw.Width) / 2.0 + 0.5);
+         int dy = Convert.ToInt32((m_objectwrp.h - m_bmpDraw.Height) / 2.0 + 0.5);
 
          graf.DrawImage(m_bmpDraw, xi + dx, yi + dy);
       }
@@ -317,7 +317,7 @@ namespace DradaLia
 
          if (!m_tabelems.ContainsKey(m_objectwrp.dllname))
          {
-            objPageActions = new TabYoutube(this, (CLMObject)m_objectwrp);
+            objPageActions = new TabYoutube(this, m_objectwrp);
 
             objPageActions.BackColor = Color.FromKnownColor(KnownColor.Control);
             objPageActions.ForeColor = Color.FromKnownColor(KnownColor.WindowText);
@@ -329,7 +329,7 @@ namespace DradaLia
          else
          {
             objPageActions = (TabYoutube)m_tabelems[m_objectwrp.dllname];
-            objPageActions.Reset(this, (CLMObject)m_objectwrp);
+            objPageActions.Reset(this, m_objectwrp);
          }
 
          // call .net to show this custom page

@@ -18,12 +18,9 @@ namespace DradaLia
     {
         public YoutubePropertyClass(CLMObject objet, CLMManageObject manobjet)
         {
-            m_obj = null;
             object objbase = objet;
-            // SetObjectBase takes a ref object, so the CLMObject is boxed into a local and cast
-            // back afterwards.
+            // SetObjectBase takes a ref object, so the CLMObject is passed through an object local.
             SetObjectBase(ref objbase);
-            objet = (CLMObject)objbase;
             m_obj = (OBJYoutube)manobjet;
         }
 
