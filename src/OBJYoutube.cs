@@ -46,11 +46,11 @@ namespace DradaLia
          m_content = new JsonData();                                    
 
          m_content["src"] = "https://www.youtube.com/watch?v=5nQ6Nnwj2mg";
-         m_content["autoplay"] = 0;                              // Default   
+         m_content["autoplay"] = (int)AUTOPLAY.NO;               // Default   
          m_content["loop"] = "false";                              // Default   
          m_content["start"] = 0;
          m_content["end"]   = 0;
-         m_content["theme"] = 0;                                 // Default
+         m_content["theme"] = (int)THEME.DARK;                   // Default
       }
 
       /// <summary>
