@@ -313,27 +313,27 @@ namespace DradaLia
       /// </summary>
       public override void ShowTabElement(TabPage tab)
       {
-         TabYoutube objPageActions = null;
+         TabYoutube tabYoutube = null;
 
          if (!m_tabelems.ContainsKey(m_objectwrp.dllname))
          {
-            objPageActions = new TabYoutube(this, m_objectwrp);
+            tabYoutube = new TabYoutube(this, m_objectwrp);
 
-            objPageActions.BackColor = Color.FromKnownColor(KnownColor.Control);
-            objPageActions.ForeColor = Color.FromKnownColor(KnownColor.WindowText);
-            objPageActions.Dock = DockStyle.Fill;
-            objPageActions.Init();
+            tabYoutube.BackColor = Color.FromKnownColor(KnownColor.Control);
+            tabYoutube.ForeColor = Color.FromKnownColor(KnownColor.WindowText);
+            tabYoutube.Dock = DockStyle.Fill;
+            tabYoutube.Init();
 
-            m_tabelems.Add(m_objectwrp.dllname, objPageActions);
+            m_tabelems.Add(m_objectwrp.dllname, tabYoutube);
          }
          else
          {
-            objPageActions = (TabYoutube)m_tabelems[m_objectwrp.dllname];
-            objPageActions.Reset(this, m_objectwrp);
+            tabYoutube = (TabYoutube)m_tabelems[m_objectwrp.dllname];
+            tabYoutube.Reset(this, m_objectwrp);
          }
 
          // call .net to show this custom page
-         tab.Controls.Add(objPageActions);
+         tab.Controls.Add(tabYoutube);
       }
 
       public override void SetTabOptions(object tab)

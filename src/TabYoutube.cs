@@ -168,8 +168,8 @@ namespace DradaLia
             // step.
             if (ContentInt("autoplay") != cbxAutoplay.SelectedIndex)
             {
-                object m_objwrap = m_objwrp;
-                m_kernel.PushUndoModifyObject(ref m_objwrap, false);
+                object objwrap = m_objwrp;
+                m_kernel.PushUndoModifyObject(ref objwrap, false);
                 m_obj.m_content["autoplay"] = cbxAutoplay.SelectedIndex;
             }
 
@@ -182,8 +182,8 @@ namespace DradaLia
 
             if ((int)m_obj.m_content["theme"] != cbxTheme.SelectedIndex)
             {
-                object m_objwrap = m_objwrp;
-                m_kernel.PushUndoModifyObject(ref m_objwrap, false);
+                object objwrap = m_objwrp;
+                m_kernel.PushUndoModifyObject(ref objwrap, false);
                 m_obj.m_content["theme"] = cbxTheme.SelectedIndex;
             }
         }
@@ -196,8 +196,8 @@ namespace DradaLia
 
             if (this.txtSrc.Text != (string)m_obj.m_content["src"])
             {
-                object m_objwrap = m_objwrp;
-                m_kernel.PushUndoModifyObject(ref m_objwrap, false);
+                object objwrap = m_objwrp;
+                m_kernel.PushUndoModifyObject(ref objwrap, false);
             }
 
             // Matches each "?name=value" or "&name=value" pair in the address; group 2 is the name
@@ -248,8 +248,8 @@ namespace DradaLia
             // The spinners are capped at 100000 in the designer, so the int cast cannot overflow.
             if (ContentInt("start") != (int)numStartTime.Value)
             {
-                object m_objwrap = m_objwrp;
-                m_kernel.PushUndoModifyObject(ref m_objwrap, false);
+                object objwrap = m_objwrp;
+                m_kernel.PushUndoModifyObject(ref objwrap, false);
                 m_obj.m_content["start"] = (int)numStartTime.Value;
             }
 
@@ -261,8 +261,8 @@ namespace DradaLia
 
             if (ContentInt("end") != (int)numEndTime.Value)
             {
-                object m_objwrap = m_objwrp;
-                m_kernel.PushUndoModifyObject(ref m_objwrap, false);
+                object objwrap = m_objwrp;
+                m_kernel.PushUndoModifyObject(ref objwrap, false);
                 m_obj.m_content["end"] = (int)numEndTime.Value;
             }
         }
@@ -274,8 +274,8 @@ namespace DradaLia
             // Compares as text because loop is stored as "true" or "false", not as an index.
             if ((string)m_obj.m_content["loop"] != (cbxLoop.SelectedIndex != 0 ? "true" : "false"))
             {
-                object m_objwrap = m_objwrp;
-                m_kernel.PushUndoModifyObject(ref m_objwrap, false);
+                object objwrap = m_objwrp;
+                m_kernel.PushUndoModifyObject(ref objwrap, false);
                 m_obj.m_content["loop"] = (cbxLoop.SelectedIndex != 0 ? "true" : "false");
             }
         }
